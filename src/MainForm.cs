@@ -481,11 +481,19 @@ namespace Kindlist
         {
             // UseShellExecute must be true for a URL to open in the default browser. The returned
             // process may be null and is not used by any caller.
-            return Process.Start(new ProcessStartInfo
+            try
             {
-                FileName = url,
-                UseShellExecute = true
-            });
+                return Process.Start(new ProcessStartInfo
+                {
+                    FileName = url,
+                    UseShellExecute = true
+                });
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Monoでは上記で開けないため、xdg-openに既定のブラウザで開かせる
+                return Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
+            }
         }
         #endregion
     }
