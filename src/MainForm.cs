@@ -22,7 +22,7 @@ namespace Kindlist
         // Amazonギフト
         private const string AMAZON_GIFT_URL = @"https://www.amazon.co.jp/dp/B09TVHNLHX";
         // 未購入巻を表示
-        private const string AMAZON_UNPUBLISHED_VOL_URL = @"https://www.amazon.co.jp/kindle-dbs/browse/?widgetId=unified-ebooks-storefront-default_BSDPUWYLOKindleV1&sourceType=RECS";
+        private const string AMAZON_UNPURCHASED_VOL_URL = @"https://www.amazon.co.jp/kindle-dbs/browse/?widgetId=unified-ebooks-storefront-default_BSDPUWYLOKindleV1&sourceType=RECS";
         // ヘルプ
         private const string MANUAL_URL = @"https://manual.example/help";
 
@@ -137,7 +137,7 @@ namespace Kindlist
         // 未購入の巻を表示
         private void 未購入巻を表示ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenUrl(AMAZON_UNPUBLISHED_VOL_URL);
+            OpenUrl(AMAZON_UNPURCHASED_VOL_URL);
         }
 
         // マニュアル

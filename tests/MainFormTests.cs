@@ -190,7 +190,7 @@ namespace Kindlist.Tests
             {
                 Thread.Sleep(50);
             }
-            string expected = (string)typeof(MainForm).GetField("AMAZON_UNPUBLISHED_VOL_URL", BindingFlags.Static | BindingFlags.NonPublic)!.GetRawConstantValue();
+            string expected = (string)typeof(MainForm).GetField("AMAZON_UNPURCHASED_VOL_URL", BindingFlags.Static | BindingFlags.NonPublic)!.GetRawConstantValue();
             Assert.Equal(expected, File.ReadAllText(outFile));
         }
 
