@@ -41,7 +41,7 @@ namespace Kindlist
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.miManual = new System.Windows.Forms.ToolStripMenuItem();
             this.miVersionInfo = new System.Windows.Forms.ToolStripMenuItem();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblXmlPath = new System.Windows.Forms.Label();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -232,15 +232,15 @@ namespace Kindlist
             this.miVersionInfo.Text = "バージョン情報";
             this.miVersionInfo.Click += new System.EventHandler(this.miVersionInfo_Click);
             // 
-            // label1
+            // lblXmlPath
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Yu Gothic UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            this.label1.Location = new System.Drawing.Point(21, 41);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 19);
-            this.label1.TabIndex = 6;
-            this.label1.Text = "XMLファイルパス";
+            this.lblXmlPath.AutoSize = true;
+            this.lblXmlPath.Font = new System.Drawing.Font("Yu Gothic UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
+            this.lblXmlPath.Location = new System.Drawing.Point(21, 41);
+            this.lblXmlPath.Name = "lblXmlPath";
+            this.lblXmlPath.Size = new System.Drawing.Size(100, 19);
+            this.lblXmlPath.TabIndex = 6;
+            this.lblXmlPath.Text = "XMLファイルパス";
             // 
             // MainForm
             // 
@@ -248,7 +248,7 @@ namespace Kindlist
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(573, 141);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblXmlPath);
             this.Controls.Add(this.txtPath);
             this.Controls.Add(this.btnConvert);
             this.Controls.Add(this.btnReference);
@@ -288,7 +288,7 @@ namespace Kindlist
         private System.Windows.Forms.ToolStripMenuItem miSupport;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem miSetDefaultXmlPath;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblXmlPath;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripMenuItem 未購入巻を表示ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 欲しいものリストToolStripMenuItem;
